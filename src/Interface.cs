@@ -133,8 +133,8 @@ namespace RenroVio
             Application.DoEvents();
         }
         private bool ChangeAvailable() {
-            // Every action needs a non-empty txt1.
-            if (txt1.Text == "") return false;
+            // Every action but the three case changes, which hide txt1, needs a non-empty txt1.
+            if (txt1.Text == "" && ChangeAction.Text != "Lower Case" && ChangeAction.Text != "Upper Case" && ChangeAction.Text != "Upper case 1st then lower case") return false;
             if (ChangeAction.Text == "") return false;
             if (ChangeAction.Text == "Insert before [characters]" && txt2.Text == "") return false;
             if (ChangeAction.Text == "Insert after [characters]" && txt2.Text == "") return false;
@@ -405,8 +405,8 @@ namespace RenroVio
         {
             // Date and time text is fixed when the arrow is clicked, so every file gets the same
             // value. Only iteration markers vary from file to file.
-            if (txt == "Time (hh-mm-ss)") { return DateTime.Now.ToString("HH:mm:ss");}
-            if (txt == "Time (hh-mm)") { return DateTime.Now.ToString("HH:mm"); }
+            if (txt == "Time (hh-mm-ss)") { return DateTime.Now.ToString("HH-mm-ss");}
+            if (txt == "Time (hh-mm)") { return DateTime.Now.ToString("HH-mm"); }
             if (txt == "Date (dd-mm-yyyy)") { return DateTime.Now.ToString("dd-MM-yyyy"); }
             if (txt == "Date (dd-mm-yy)") { return DateTime.Now.ToString("dd-MM-yy"); }
             if (txt == "Date (yyyy-mm-dd)") { return DateTime.Now.ToString("yyyy-MM-dd"); }
