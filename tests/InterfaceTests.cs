@@ -79,6 +79,11 @@ namespace RenroVio.Tests
             if (failed != null) ExceptionDispatchInfo.Capture(failed).Throw();
         }
 
+        /// <summary>
+        /// Picks the files in the Add files dialog, typing the folder, then the quoted names. No
+        /// test file is a picture: Mono's dialog makes thumbnails of pictures on a thread that can
+        /// deadlock with the dialog closing.
+        /// </summary>
         void AddFiles(params string[] names)
         {
             foreach (string name in names) File.WriteAllText(Path.Combine(dir, name), "");
@@ -138,7 +143,7 @@ namespace RenroVio.Tests
         [InlineData("Replace", " ", "_", "a b.txt", "a_b.txt")]
         [InlineData("Prefix", "x_", "", "a.txt", "x_a.txt")]
         [InlineData("Suffix", "_x", "", "a.txt", "a.txt_x")]
-        [InlineData("Suffix before .ext", "_x", "", "photo.jpg", "photo_x.jpg")]
+        [InlineData("Suffix before .ext", "_x", "", "notes.txt", "notes_x.txt")]
         [InlineData("Insert before [characters]", "X", "cd", "abcd.txt", "abXcd.txt")]
         [InlineData("Insert after [characters]", "X", "cd", "abcd.txt", "abcdX.txt")]
         [InlineData("Insert at position", "X", "1", "abc.txt", "aXbc.txt")]
