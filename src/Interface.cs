@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace RenroVio
 {
@@ -15,7 +16,7 @@ namespace RenroVio
     {
         public ToolTip infobulle;
         /// <summary>
-        /// The counter substituted for "~n~" markers. MAJ resets it to 0.
+        /// The counter substituted for "~n~" markers. MAJ, Activate_Click and GetBack reset it to 0.
         /// </summary>
         public int iteration;
         public Interface()
@@ -64,8 +65,10 @@ namespace RenroVio
                         }
                     } catch (Exception ee) {
                         // The error text goes into the NextName cell so the user sees why this row
-                        // was not renamed. The loop then carries on with the next row.
+                        // was not renamed, and "disable" keeps a next run from renaming the file to
+                        // that text. The loop then carries on with the next row.
                         row.Cells["NextName"].Value = ee.Message; 
+                        row.Cells["Enable"].Value = "disable";
                     }
                 }
                 // Shown after a rename so the user can clear the rule for a next change.
@@ -79,6 +82,7 @@ namespace RenroVio
             // This is evaluated once before the loop. When a rule is set, each restored name gets
             // a fresh preview.
             bool change = ChangeAvailable();
+            iteration = 0;
             string CurName, OldName, PathAndFileName, PathAndOldName, newName;
             foreach (DataGridViewRow row in dgv.Rows) {
                 // Undo goes back only one step, because OldName is emptied once a name is
@@ -220,7 +224,8 @@ namespace RenroVio
                     // gives "abXcd.txt". The "after" form below gives "abcdX.txt".
                     returns = Cells.Insert(Cells.IndexOf(txt2.Text), txt1.Text);
                 } else if (ChangeAction.Text == "Insert after [characters]") {
-                    returns = Cells.Insert((Cells.IndexOf(txt2.Text) + txt2.Text.Length), txt1.Text);
+                    // Text that is not in the name leaves it unchanged.
+                    returns = Cells.IndexOf(txt2.Text) < 0 ? Cells : Cells.Insert((Cells.IndexOf(txt2.Text) + txt2.Text.Length), txt1.Text);
                 } else if (ChangeAction.Text == "Insert at position") {
                     // The position is zero-based: "abc.txt" at 1 with "X" gives "aXbc.txt". A
                     // position past the end of the name throws.
@@ -235,18 +240,19 @@ namespace RenroVio
                     // "mY FILE.TXT" becomes "My file.txt". An empty name throws.
                     returns = Cells.Substring(0, 1).ToUpper() + Cells.Substring(1, Cells.Length - 1).ToLower();
                 }
-                // A "~n~" marker stands for the counter. Split takes the text between the first
-                // two tildes, and Replace swaps every copy of that exact marker. The counter then
-                // advances once per name that held a marker. With "Delete current name & add" and
-                // txt1 "img~2~", three rows preview as img00, img01 and img02.
-                if (returns.Contains("~")) {
-                    string[] tt = returns.Split('~');
-                    returns = returns.Replace("~" + tt[1] + "~", GetIt(tt[1]));
+                // A "~n~" marker stands for the counter. The first run of digits between two tildes
+                // is the marker, so other tildes in a name stay, and Replace swaps every copy of
+                // it. The counter then advances once per name that held a marker. With "Delete
+                // current name & add" and txt1 "img~2~", three rows preview as img00, img01 and img02.
+                Match marker = Regex.Match(returns, "~([0-9]+)~");
+                if (marker.Success) {
+                    returns = returns.Replace(marker.Value, GetIt(marker.Groups[1].Value));
                     iteration++;
                 }
                 return returns;
-            } catch (Exception ee) {
-                return ee.Message; 
+            } catch {
+                // A rule that cannot apply to this name leaves it unchanged.
+                return Cells;
             }
         }
         /// <summary>
@@ -526,6 +532,7 @@ namespace RenroVio
         private void Activate_Click(object sender, EventArgs e)
         {
             bool ChangeAvail = ChangeAvailable();
+            iteration = 0;
             foreach (DataGridViewRow row in dgv.Rows)
             {
 

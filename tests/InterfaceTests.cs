@@ -142,10 +142,13 @@ namespace RenroVio.Tests
         [InlineData("Remove", "_x", "", "a_x.txt", "a.txt")]
         [InlineData("Replace", " ", "_", "a b.txt", "a_b.txt")]
         [InlineData("Prefix", "x_", "", "a.txt", "x_a.txt")]
+        [InlineData("Prefix", "x_", "", "a~b.txt", "x_a~b.txt")]
         [InlineData("Suffix", "_x", "", "a.txt", "a.txt_x")]
         [InlineData("Suffix before .ext", "_x", "", "notes.txt", "notes_x.txt")]
         [InlineData("Insert before [characters]", "X", "cd", "abcd.txt", "abXcd.txt")]
+        [InlineData("Insert before [characters]", "X", "zz", "abcd.txt", "")]
         [InlineData("Insert after [characters]", "X", "cd", "abcd.txt", "abcdX.txt")]
+        [InlineData("Insert after [characters]", "X", "zz", "abcd.txt", "")]
         [InlineData("Insert at position", "X", "1", "abc.txt", "aXbc.txt")]
         [InlineData("Delete current name & add", "new", "", "abc.txt", "new")]
         [InlineData("Lower Case", "", "", "AbC.TXT", "abc.txt")]
@@ -218,8 +221,12 @@ namespace RenroVio.Tests
             Assert.True(File.Exists(Path.Combine(dir, "b.txt")));
             Assert.Equal("b.txt", Cell(1, "CurrentName"));
             Assert.NotEqual("n_b.txt", Cell(1, "NextName"));
-            Assert.NotEqual("", Cell(1, "NextName"));
+            string error = Cell(1, "NextName");
+            Assert.NotEqual("", error);
             Assert.True(File.Exists(Path.Combine(dir, "c.txt")));
+
+            Click("Action");
+            Assert.Equal(error, Cell(1, "NextName"));
             Assert.True(Get<PictureBox>("refreshAC").Visible);
         }
 
