@@ -43,7 +43,7 @@ namespace RenroVio
                         if (row.Cells["NextName"].Value.ToString() != "" && row.Cells["Enable"].Value.ToString() == "true") {
                             CurName = row.Cells["CurrentName"].Value.ToString();
                             // The rename uses the previewed NextName rather than a fresh
-                            // GetNewCells call, so the counter values applied are the ones shown.
+                            // GetNewName call, so the counter values applied are the ones shown.
                             NextName = row.Cells["NextName"].Value.ToString();
                             PathAndFileName = row.Cells["Path"].Value.ToString() + CurName;
                             PathAndNexFileName = row.Cells["Path"].Value.ToString() + NextName;
@@ -101,7 +101,7 @@ namespace RenroVio
                         row.Cells["CurrentName"].Value = OldName;
                         row.Cells["OldName"].Value = "";
                         if (change) {
-                            newName = GetNewCells(OldName);
+                            newName = GetNewName(OldName);
                             if (OldName != newName) {
                                 row.Cells["NextName"].Value = newName;
                             }
@@ -143,7 +143,7 @@ namespace RenroVio
             if (ChangeAction.Text == "Insert before [characters]" && txt2.Text == "") return false;
             if (ChangeAction.Text == "Insert after [characters]" && txt2.Text == "") return false;
             // Insert at position also needs txt2 to parse as a 16-bit number, the same conversion
-            // GetNewCells uses.
+            // GetNewName uses.
             if (ChangeAction.Text == "Insert at position" && !IsNumTxt2()) return false;
             return true;
         }
@@ -170,7 +170,7 @@ namespace RenroVio
                     // time.
                     if (row.Cells["Enable"].Value.ToString() != "false") {
                         string CurName = row.Cells["CurrentName"].Value.ToString();
-                        string newName = GetNewCells(row.Cells["CurrentName"].Value.ToString());
+                        string newName = GetNewName(row.Cells["CurrentName"].Value.ToString());
                         if (newName != CurName) {
                             row.Cells["NextName"].Value = newName;
                             row.Cells["CurrentName"].Style.BackColor = Color.White;
@@ -203,42 +203,42 @@ namespace RenroVio
 
             }
         }
-        private string GetNewCells(string Cells)
+        private string GetNewName(string name)
         {
             try {
                 string returns = "";
                 if (ChangeAction.Text == "Remove") {
-                    returns = Cells.Replace(txt1.Text, "");
+                    returns = name.Replace(txt1.Text, "");
                 } else if (ChangeAction.Text == "Replace") {
-                    returns = Cells.Replace(txt1.Text, txt2.Text);
+                    returns = name.Replace(txt1.Text, txt2.Text);
                 } else if (ChangeAction.Text == "Prefix") {
-                    returns = txt1.Text + Cells;
+                    returns = txt1.Text + name;
                 } else if (ChangeAction.Text == "Suffix") {
-                    returns = Cells + txt1.Text;
+                    returns = name + txt1.Text;
                 } else if (ChangeAction.Text == "Suffix before .ext") {
                     // The last four characters are taken as the extension: "photo.jpg" with "_x"
                     // gives "photo_x.jpg". Names shorter than four characters throw.
-                    returns = Cells.Substring(0, (Cells.Length - 4)) + txt1.Text + Cells.Substring((Cells.Length - 4), 4);
+                    returns = name.Substring(0, (name.Length - 4)) + txt1.Text + name.Substring((name.Length - 4), 4);
                 } else if (ChangeAction.Text == "Insert before [characters]") {
                     // Inserts at the first match of txt2: "abcd.txt" with txt2 "cd" and txt1 "X"
                     // gives "abXcd.txt". The "after" form below gives "abcdX.txt".
-                    returns = Cells.Insert(Cells.IndexOf(txt2.Text), txt1.Text);
+                    returns = name.Insert(name.IndexOf(txt2.Text), txt1.Text);
                 } else if (ChangeAction.Text == "Insert after [characters]") {
                     // Text that is not in the name leaves it unchanged.
-                    returns = Cells.IndexOf(txt2.Text) < 0 ? Cells : Cells.Insert((Cells.IndexOf(txt2.Text) + txt2.Text.Length), txt1.Text);
+                    returns = name.IndexOf(txt2.Text) < 0 ? name : name.Insert((name.IndexOf(txt2.Text) + txt2.Text.Length), txt1.Text);
                 } else if (ChangeAction.Text == "Insert at position") {
                     // The position is zero-based: "abc.txt" at 1 with "X" gives "aXbc.txt". A
                     // position past the end of the name throws.
-                    returns = Cells.Insert(Convert.ToInt16(txt2.Text), txt1.Text);
+                    returns = name.Insert(Convert.ToInt16(txt2.Text), txt1.Text);
                 } else if (ChangeAction.Text == "Delete current name & add") {
                     returns = txt1.Text;
                 } else if (ChangeAction.Text == "Lower Case") {
-                    returns = Cells.ToLower();
+                    returns = name.ToLower();
                 } else if (ChangeAction.Text == "Upper Case") {
-                    returns = Cells.ToUpper();
+                    returns = name.ToUpper();
                 } else if (ChangeAction.Text == "Upper case 1st then lower case") {
                     // "mY FILE.TXT" becomes "My file.txt". An empty name throws.
-                    returns = Cells.Substring(0, 1).ToUpper() + Cells.Substring(1, Cells.Length - 1).ToLower();
+                    returns = name.Substring(0, 1).ToUpper() + name.Substring(1, name.Length - 1).ToLower();
                 }
                 // A "~n~" marker stands for the counter. The first run of digits between two tildes
                 // is the marker, so other tildes in a name stay, and Replace swaps every copy of
@@ -252,14 +252,14 @@ namespace RenroVio
                 return returns;
             } catch {
                 // A rule that cannot apply to this name leaves it unchanged.
-                return Cells;
+                return name;
             }
         }
         /// <summary>
         /// Pads the counter with leading zeros up to the width in the marker. A counter that is
         /// already that long stays as it is: iteration 7 with tt "3" gives "007", and iteration 123
         /// with tt "2" gives "123". If tt does not parse as Int32, the call throws into
-        /// GetNewCells.
+        /// GetNewName.
         /// </summary>
         private string GetIt(string tt) { 
             string it = iteration.ToString();
@@ -499,7 +499,7 @@ namespace RenroVio
                         dgv.Rows[e.RowIndex].Cells["Path"].Style.BackColor = Color.White;
                         if (ChangeAvailable())
                         {
-                            dgv.Rows[e.RowIndex].Cells["NextName"].Value = GetNewCells(dgv.Rows[e.RowIndex].Cells["CurrentName"].Value.ToString());
+                            dgv.Rows[e.RowIndex].Cells["NextName"].Value = GetNewName(dgv.Rows[e.RowIndex].Cells["CurrentName"].Value.ToString());
                         }
                     }
                 }
@@ -544,7 +544,7 @@ namespace RenroVio
                 row.Cells["Path"].Style.BackColor = Color.White;
                 if (ChangeAvail)
                 {
-                    row.Cells["NextName"].Value = GetNewCells(row.Cells["CurrentName"].Value.ToString());
+                    row.Cells["NextName"].Value = GetNewName(row.Cells["CurrentName"].Value.ToString());
                 }
 
             }
