@@ -246,7 +246,7 @@ namespace RenroVio
                 // current name & add" and txt1 "img~2~", three rows preview as img00, img01 and img02.
                 Match marker = Regex.Match(returns, "~([0-9]+)~");
                 if (marker.Success) {
-                    returns = returns.Replace(marker.Value, GetIt(marker.Groups[1].Value));
+                    returns = returns.Replace(marker.Value, GetIteration(marker.Groups[1].Value));
                     iteration++;
                 }
                 return returns;
@@ -257,13 +257,13 @@ namespace RenroVio
         }
         /// <summary>
         /// Pads the counter with leading zeros up to the width in the marker. A counter that is
-        /// already that long stays as it is: iteration 7 with tt "3" gives "007", and iteration 123
-        /// with tt "2" gives "123". If tt does not parse as Int32, the call throws into
+        /// already that long stays as it is: iteration 7 with width "3" gives "007", and iteration 123
+        /// with width "2" gives "123". If width does not parse as Int32, the call throws into
         /// GetNewName.
         /// </summary>
-        private string GetIt(string tt) { 
+        private string GetIteration(string width) { 
             string it = iteration.ToString();
-            int i = Convert.ToInt32(tt);
+            int i = Convert.ToInt32(width);
             while(it.Length < i){
                 it = "0" + it;
             }
