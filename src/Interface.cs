@@ -303,7 +303,7 @@ namespace RenroVio
             }
             else { InitNextName(); }
         }
-        private  void Catcb_SelectedIndexChanged(object sender, EventArgs e)
+        private  void ChangeAction_SelectedIndexChanged(object sender, EventArgs e)
         {
             lblp_setchange.Visible = false;
             lbl_SetChange.Visible = false;
@@ -754,7 +754,7 @@ namespace RenroVio
             this.ChangeAction.Name = "ChangeAction";
             this.ChangeAction.Size = new System.Drawing.Size(172, 26);
             this.ChangeAction.TabIndex = 2;
-            this.ChangeAction.SelectedIndexChanged += new System.EventHandler(this.Catcb_SelectedIndexChanged);
+            this.ChangeAction.SelectedIndexChanged += new System.EventHandler(this.ChangeAction_SelectedIndexChanged);
             // 
             // txt1
             // 
