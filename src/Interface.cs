@@ -37,7 +37,7 @@ namespace RenroVio
         }
         private void GoForIt() {
             if (ChangeAvailable()) {
-                string CurName = "", NextName = "", PathAndFileName = "", PathAndNexFileName = "";
+                string CurName = "", NextName = "", PathAndFileName = "", PathAndNextFileName = "";
                 foreach (DataGridViewRow row in dgv.Rows) {
                     try {
                         if (row.Cells["NextName"].Value.ToString() != "" && row.Cells["Enable"].Value.ToString() == "true") {
@@ -46,10 +46,10 @@ namespace RenroVio
                             // GetNewName call, so the counter values applied are the ones shown.
                             NextName = row.Cells["NextName"].Value.ToString();
                             PathAndFileName = row.Cells["Path"].Value.ToString() + CurName;
-                            PathAndNexFileName = row.Cells["Path"].Value.ToString() + NextName;
+                            PathAndNextFileName = row.Cells["Path"].Value.ToString() + NextName;
                             // CurrentName and OldName change only after Move returns, so a row
                             // whose move fails still names the file on disk.
-                            File.Move(PathAndFileName, PathAndNexFileName);
+                            File.Move(PathAndFileName, PathAndNextFileName);
                             row.Cells["CurrentName"].Value = NextName;
                             // OldName keeps the previous name for GetBack. Clearing NextName stops
                             // a second run from renaming this row again.
@@ -438,10 +438,10 @@ namespace RenroVio
                 // "C:\docs\". Files picked together in one dialog share a folder, so this path
                 // serves every row.
                 String path = op.FileNames[0].Substring(0, op.FileNames[0].Length - op.SafeFileNames[0].Length);
-                foreach (string File in op.SafeFileNames) {
+                foreach (string FileName in op.SafeFileNames) {
                     // The values follow the column order: Remove icon, Disable icon, CurrentName,
                     // NextName, OldName, Path, Enable.
-                    dgv.Rows.Add(RenroVio.Properties.Resources.cancelp_16, RenroVio.Properties.Resources.disableP_16, File, "", "", path, "true");    
+                    dgv.Rows.Add(RenroVio.Properties.Resources.cancelp_16, RenroVio.Properties.Resources.disableP_16, FileName, "", "", path, "true");    
                 }
 
             }
