@@ -422,7 +422,7 @@ namespace RenroVio
             // The width is the item's length minus 12, which is the count of zeros plus one for
             // the digit. "Iteration (00?)" has 15 characters, so it gives "~3~" and the counter is
             // padded to three digits.
-            if (txt.StartsWith("Iteration")) { int i = (txt.Length -12); return "~"+i.ToString()+"~"; }
+            if (txt.StartsWith("Iteration")) { return "~" + (txt.Length - 12) + "~"; }
             return null;
         }
 
@@ -431,8 +431,7 @@ namespace RenroVio
             OpenFileDialog op = new OpenFileDialog();
             op.Multiselect = true;
             op.Title = "Select FilessS";
-            DialogResult dr = op.ShowDialog();
-            if (dr == DialogResult.OK) {
+            if (op.ShowDialog() == DialogResult.OK) {
                 // Cutting the file name off the first full path keeps the trailing separator, so
                 // Path plus a name forms a full path. "C:\docs\a.txt" minus "a.txt" gives
                 // "C:\docs\". Files picked together in one dialog share a folder, so this path
